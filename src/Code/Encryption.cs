@@ -1,5 +1,8 @@
 using System.Security.Cryptography;
 using System.Text;
+using Org.BouncyCastle.Crypto.Digests;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Parameters;
 
 namespace WinTray.Common.Code
 {
@@ -17,7 +20,9 @@ namespace WinTray.Common.Code
 
         public static string GetRandomPassphrase()
         {
-            return Convert.ToBase64String(RandomNumberGenerator.GetBytes(64))[..64];
+            var bytes = new byte[64];
+            using (var random = RandomNumberGenerator.Create()) random.GetBytes(bytes);
+            return Convert.ToBase64String(bytes)[..64];
         }
 
         private static async Task<string> EncryptAsync(string data, string passphrase = PASSPHRASE)
@@ -27,9 +32,10 @@ namespace WinTray.Common.Code
             aes.IV = IV;
 
             using var output = new MemoryStream();
-            await using var cryptoStream = new CryptoStream(output, aes.CreateEncryptor(), CryptoStreamMode.Write);
-            await cryptoStream.WriteAsync(Encoding.Unicode.GetBytes(data));
-            await cryptoStream.FlushFinalBlockAsync();
+            using var cryptoStream = new CryptoStream(output, aes.CreateEncryptor(), CryptoStreamMode.Write);
+            var bytes = Encoding.Unicode.GetBytes(data);
+            await cryptoStream.WriteAsync(bytes, 0, bytes.Length);
+            cryptoStream.FlushFinalBlock();
             return Convert.ToBase64String(output.ToArray());
         }
 
@@ -40,7 +46,7 @@ namespace WinTray.Common.Code
             aes.IV = IV;
 
             using var input = new MemoryStream(Convert.FromBase64String(data));
-            await using var cryptoStream = new CryptoStream(input, aes.CreateDecryptor(), CryptoStreamMode.Read);
+            using var cryptoStream = new CryptoStream(input, aes.CreateDecryptor(), CryptoStreamMode.Read);
             using var output = new MemoryStream();
             await cryptoStream.CopyToAsync(output);
             return Encoding.Unicode.GetString(output.ToArray());
@@ -51,12 +57,12 @@ namespace WinTray.Common.Code
             byte[] emptySalt = Array.Empty<byte>();
             const int iterations = 1000;
             const int desiredKeyLength = 16; // 16 bytes equal 128 bits.
-            var hashMethod = HashAlgorithmName.SHA384;
-            return Rfc2898DeriveBytes.Pbkdf2(Encoding.Unicode.GetBytes(password),
+            // PBKDF2 with HMAC-SHA384; net48's Rfc2898DeriveBytes refuses an empty salt
+            var generator = new Pkcs5S2ParametersGenerator(new Sha384Digest());
+            generator.Init(Encoding.Unicode.GetBytes(password),
                 emptySalt,
-                iterations,
-                hashMethod,
-                desiredKeyLength);
+                iterations);
+            return ((KeyParameter)generator.GenerateDerivedMacParameters(desiredKeyLength * 8)).GetKey();
         }
     }
 }

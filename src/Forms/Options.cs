@@ -518,7 +518,7 @@ public partial class Options : Form
         };
         // The item is stored before the list and menu are rebuilt, so both of them read the new
         // entry.
-        JsonEx.Create(newItem);
+        JsonEx.Create<CustomItems>(newItem);
 
         // Refresh the selection list
         BindCustomData();
