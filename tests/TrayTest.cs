@@ -30,5 +30,7 @@ public abstract class TrayTest : IDisposable
 
     protected static List<string> MenuTexts() => ContextMenus.cms.Items.Cast<ToolStripItem>().Select(i => i.Text).ToList();
 
+    protected static void Click(string text) => ContextMenus.cms.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
+
     public void Dispose() => Directory.Delete(Folder, true);
 }
