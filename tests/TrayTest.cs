@@ -32,5 +32,5 @@ public abstract class TrayTest : IDisposable
 
     protected static void Click(string text) => ContextMenus.cms.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
 
-    public void Dispose() => Directory.Delete(Folder, true);
+    public virtual void Dispose() => Directory.Delete(Folder, true);
 }

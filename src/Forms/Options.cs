@@ -121,11 +121,12 @@ public partial class Options : Form
     private void ClbStandard_ItemCheck(object sender, ItemCheckEventArgs e)
     {
         // These indices must match the four "Separator" rows inserted in BindStandardData (7, 25,
-        // 29, 35); if a row is added or moved there, update this list too. Reassigning the current
-        // value keeps a separator checked even when SetChecks unchecks every row.
+        // 29, 35); if a row is added or moved there, update this list too. Setting Checked lets
+        // BindStandardData check a separator and keeps it checked even when SetChecks unchecks
+        // every row.
         if (e.Index is 7 or 25 or 29 or 35)
         {
-            e.NewValue = e.CurrentValue;
+            e.NewValue = CheckState.Checked;
         }
     }
 
@@ -343,12 +344,15 @@ public partial class Options : Form
             Settings.Default.WindowsUpdate = clbStandard.GetItemChecked(8);
             Settings.Default.WindowsSettings = clbStandard.GetItemChecked(9);
             Settings.Default.TaskScheduler = clbStandard.GetItemChecked(10);
+            Settings.Default.TaskMan = clbStandard.GetItemChecked(11);
             Settings.Default.SystemInfo = clbStandard.GetItemChecked(12);
             Settings.Default.Services = clbStandard.GetItemChecked(13);
             Settings.Default.RegistryEditor = clbStandard.GetItemChecked(14);
             Settings.Default.ProgramsFeatures = clbStandard.GetItemChecked(15);
+            Settings.Default.NCPA = clbStandard.GetItemChecked(16);
             Settings.Default.IISManager = clbStandard.GetItemChecked(17);
             Settings.Default.EventViewer = clbStandard.GetItemChecked(18);
+            Settings.Default.DiskMng = clbStandard.GetItemChecked(19);
             Settings.Default.DiskCleanManager = clbStandard.GetItemChecked(20);
             Settings.Default.DeviceManager = clbStandard.GetItemChecked(21);
             Settings.Default.ControlPanel = clbStandard.GetItemChecked(22);
@@ -378,12 +382,15 @@ public partial class Options : Form
                 clbStandard.GetItemChecked(8),
                 clbStandard.GetItemChecked(9),
                 clbStandard.GetItemChecked(10),
+                clbStandard.GetItemChecked(11),
                 clbStandard.GetItemChecked(12),
                 clbStandard.GetItemChecked(13),
                 clbStandard.GetItemChecked(14),
                 clbStandard.GetItemChecked(15),
+                clbStandard.GetItemChecked(16),
                 clbStandard.GetItemChecked(17),
                 clbStandard.GetItemChecked(18),
+                clbStandard.GetItemChecked(19),
                 clbStandard.GetItemChecked(20),
                 clbStandard.GetItemChecked(21),
                 clbStandard.GetItemChecked(22),
@@ -571,11 +578,10 @@ public partial class Options : Form
         for (var ndx = 0; ndx < clbCustom.CheckedItems.Count; ndx++)
         {
             var display = clbCustom.CheckedItems[ndx].ToString();
-            // The list text is "Display - Name", so the key starts two characters after the first
-            // hyphen. For example, "Notepad - notepad" has its hyphen at index 8, so the key
-            // starts at index 10 and is "notepad". A display name that itself contains a hyphen
-            // makes this split start too early.
-            var hyphenIndex = display!.IndexOf('-') + 2;
+            // The list text is "Display - Name", so the key starts three characters after the last
+            // " - ". For example, "Notepad - notepad" has it at index 7, so the key starts at
+            // index 10 and is "notepad", even when the display name has a hyphen of its own.
+            var hyphenIndex = display!.LastIndexOf(" - ", StringComparison.Ordinal) + 3;
             var key = display[hyphenIndex..];
             // Only Name is filled in because it is the key this list can recover from the row
             // text.
