@@ -14,7 +14,7 @@ public class OptionsTests : TrayTest
         options.Show();
     }
 
-    private T Find<T>(string name) where T : Control => (T)options.Controls.Find(name, true).Single();
+    private T Find<T>(string name) where T : Control => Find<T>(options, name);
 
     [Fact]
     public void StartPathTakesTheExpandedExampleAndIsSaved()

@@ -30,6 +30,8 @@ public abstract class TrayTest : IDisposable
 
     protected static List<string> MenuTexts() => ContextMenus.cms.Items.Cast<ToolStripItem>().Select(i => i.Text).ToList();
 
+    protected static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
     protected static void Click(string text) => ContextMenus.cms.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
 
     public virtual void Dispose() => Directory.Delete(Folder, true);
