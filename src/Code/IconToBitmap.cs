@@ -6,9 +6,9 @@ namespace WinTray.Common.Code
     {
        public static Bitmap? Get(string path) 
        {
-            return File.Exists(path) 
-                ? Icon.ExtractAssociatedIcon(path)!.ToBitmap() 
-                : null;
+            if (!File.Exists(path)) return null;
+            using var icon = Icon.ExtractAssociatedIcon(path)!;
+            return icon.ToBitmap();
        }
     }
 }

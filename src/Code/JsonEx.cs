@@ -13,12 +13,12 @@ namespace WinTray.Common.Code
 
         public int GetHashCode(CustomItems obj)
         {
-            return obj.Name.GetHashCode();
+            return StringComparer.OrdinalIgnoreCase.GetHashCode(obj.Name);
         }
 
         bool IEqualityComparer<CustomItems>.Equals(CustomItems? x, CustomItems? y)
         {
-            return true;
+            return Equals(x!, y!);
         }
     }
 

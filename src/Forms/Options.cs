@@ -48,8 +48,8 @@ public partial class Options : Form
             BindStandardData();
             BindCustomData();
 
-            // The Delete button starts disabled in the designer and is enabled here only when
-            // saved custom items exist.
+            // The Delete button starts disabled in the designer and is enabled here when saved
+            // custom items exist, or once an item is saved.
             if (clbCustom.Items.Count > 0)
             {
                 btnDeleteExecutable.Enabled = true;
@@ -463,7 +463,7 @@ public partial class Options : Form
     /// </summary>
     private void GetExecutableToRun()
     {
-        var ofd = new OpenFileDialog
+        using var ofd = new OpenFileDialog
         {
             Filter = "Executable files (*.exe)|*.exe",
             Title = "Open executable file"
@@ -529,6 +529,7 @@ public partial class Options : Form
 
         // Refresh the selection list
         BindCustomData();
+        btnDeleteExecutable.Enabled = true;
 
         // Rebuild the context menu
         ContextMenus.cms.Items.Clear();
