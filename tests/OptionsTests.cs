@@ -36,7 +36,7 @@ public class OptionsTests : TrayTest
     {
         Find<TabControl>("tcCustom").SelectedTab = Find<TabPage>("tpStandard");
         var list = Find<CheckedListBox>("clbStandard");
-        Find<Button>("btnCllearAll").PerformClick();
+        Find<Button>("btnClearAll").PerformClick();
 
         Assert.Equal(new[] { 7, 25, 29, 35 }, list.CheckedIndices.Cast<int>());
 

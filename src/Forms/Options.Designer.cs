@@ -16,7 +16,7 @@ partial class Options
     private Label lblPath;
     private Button btnSavePath;
     private TabPage tpStandard;
-    private Button btnCllearAll;
+    private Button btnClearAll;
     private Button btnSelectAll;
     private Button btnSaveMenuOptions;
     private CheckedListBox clbStandard;
@@ -30,7 +30,7 @@ partial class Options
     private CheckedListBox clbCustom;
     private Button btnDeleteExecutable;
     private TextBox txtDisplay;
-    private Label label1;
+    private Label lblDisplay;
 
     /// <summary>
     ///     Clean up any resources being used.
@@ -58,13 +58,13 @@ partial class Options
         lblPath = new Label();
         btnSavePath = new Button();
         tpStandard = new TabPage();
-        btnCllearAll = new Button();
+        btnClearAll = new Button();
         btnSelectAll = new Button();
         btnSaveMenuOptions = new Button();
         clbStandard = new CheckedListBox();
         tpCustomItems = new TabPage();
         txtDisplay = new TextBox();
-        label1 = new Label();
+        lblDisplay = new Label();
         btnDeleteExecutable = new Button();
         clbCustom = new CheckedListBox();
         btnSaveExecutable = new Button();
@@ -170,7 +170,7 @@ partial class Options
         // 
         // tpStandard
         // 
-        tpStandard.Controls.Add(btnCllearAll);
+        tpStandard.Controls.Add(btnClearAll);
         tpStandard.Controls.Add(btnSelectAll);
         tpStandard.Controls.Add(btnSaveMenuOptions);
         tpStandard.Controls.Add(clbStandard);
@@ -183,18 +183,18 @@ partial class Options
         tpStandard.Text = "Menu Options";
         tpStandard.UseVisualStyleBackColor = true;
         // 
-        // btnCllearAll
+        // btnClearAll
         // 
-        btnCllearAll.FlatStyle = FlatStyle.Flat;
-        btnCllearAll.Location = new Point(104, 653);
-        btnCllearAll.Margin = new Padding(3, 4, 3, 4);
-        btnCllearAll.Name = "btnCllearAll";
-        btnCllearAll.Size = new Size(86, 31);
-        btnCllearAll.TabIndex = 3;
-        btnCllearAll.TabStop = false;
-        btnCllearAll.Text = "&Clear All";
-        btnCllearAll.UseVisualStyleBackColor = true;
-        btnCllearAll.Click += BtnCllearAll_Click;
+        btnClearAll.FlatStyle = FlatStyle.Flat;
+        btnClearAll.Location = new Point(104, 653);
+        btnClearAll.Margin = new Padding(3, 4, 3, 4);
+        btnClearAll.Name = "btnClearAll";
+        btnClearAll.Size = new Size(86, 31);
+        btnClearAll.TabIndex = 3;
+        btnClearAll.TabStop = false;
+        btnClearAll.Text = "&Clear All";
+        btnClearAll.UseVisualStyleBackColor = true;
+        btnClearAll.Click += BtnClearAll_Click;
         // 
         // btnSelectAll
         // 
@@ -235,7 +235,7 @@ partial class Options
         // tpCustomItems
         // 
         tpCustomItems.Controls.Add(txtDisplay);
-        tpCustomItems.Controls.Add(label1);
+        tpCustomItems.Controls.Add(lblDisplay);
         tpCustomItems.Controls.Add(btnDeleteExecutable);
         tpCustomItems.Controls.Add(clbCustom);
         tpCustomItems.Controls.Add(btnSaveExecutable);
@@ -258,14 +258,14 @@ partial class Options
         txtDisplay.Size = new Size(303, 27);
         txtDisplay.TabIndex = 1;
         // 
-        // label1
+        // lblDisplay
         // 
-        label1.AutoSize = true;
-        label1.Location = new Point(9, 93);
-        label1.Name = "label1";
-        label1.Size = new Size(79, 20);
-        label1.TabIndex = 7;
-        label1.Text = "Display as:";
+        lblDisplay.AutoSize = true;
+        lblDisplay.Location = new Point(9, 93);
+        lblDisplay.Name = "lblDisplay";
+        lblDisplay.Size = new Size(79, 20);
+        lblDisplay.TabIndex = 7;
+        lblDisplay.Text = "Display as:";
         // 
         // btnDeleteExecutable
         // 

@@ -98,7 +98,7 @@ public partial class Options : Form
     /// </summary>
     /// <param name="sender">The "Clear All" button</param>
     /// <param name="e">The Event args</param>
-    private void BtnCllearAll_Click(object sender, EventArgs e)
+    private void BtnClearAll_Click(object sender, EventArgs e)
     {
         SetChecks(false);
     }
