@@ -131,7 +131,7 @@ namespace WinTray.Common.Code
             cms.Items.Add(item);
         }
 
-        internal static void AddMenuItem(ContextMenuStrip cms, string text, Bitmap resource, CodeTypes b)
+        internal static void AddMenuItem(ContextMenuStrip cms, string text, Bitmap resource, CodeTypes codeType)
         {
             var item = new ToolStripMenuItem
             {
@@ -139,7 +139,7 @@ namespace WinTray.Common.Code
                 Image = resource
 
             };
-            item.Click += (sender, e) => BootTasks(sender, b);
+            item.Click += (sender, e) => BootTasks(sender, codeType);
 
             cms.Items.Add(item);
         }
@@ -149,11 +149,11 @@ namespace WinTray.Common.Code
             cms.Items.Add(new ToolStripSeparator());
         }
 
-        static void BootTasks(object sender, CodeTypes b)
+        static void BootTasks(object sender, CodeTypes codeType)
         {
             try
             {
-                switch (b)
+                switch (codeType)
                 {
                     case CodeTypes.EXIT:
                         Application.Exit();

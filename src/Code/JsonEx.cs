@@ -76,10 +76,10 @@ namespace WinTray.Common.Code
         {
             var jsonData = File.ReadAllText(JsonPath);
 
-            var newPeople = JsonConvert.DeserializeObject<List<CustomItems>>(jsonData);
-            newPeople = newPeople.Except(customItems, new CustomItemsNameComparer()).ToList();
+            var remainingItems = JsonConvert.DeserializeObject<List<CustomItems>>(jsonData);
+            remainingItems = remainingItems.Except(customItems, new CustomItemsNameComparer()).ToList();
 
-            jsonData = JsonConvert.SerializeObject(newPeople);
+            jsonData = JsonConvert.SerializeObject(remainingItems);
             File.WriteAllText(JsonPath, jsonData);
         }
     }

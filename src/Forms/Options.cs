@@ -476,10 +476,8 @@ public partial class Options : Form
 
         try
         {
-            var executableName = ofd.FileName;
-
             // Show selected executable
-            txtExecutable.Text = executableName;
+            txtExecutable.Text = ofd.FileName;
 
             // Enable testing and saving
             btnTestExecutable.Enabled = true;
@@ -497,7 +495,7 @@ public partial class Options : Form
     private void TestExecutableToRun()
     {
         // The using block disposes only this Process object. The started program keeps running.
-        using var x = Process.Start(txtExecutable.Text);
+        using var process = Process.Start(txtExecutable.Text);
     }
 
     /// <summary>
@@ -554,10 +552,10 @@ public partial class Options : Form
             // Binding Field
             clbCustom.DisplayMember = "name";
 
-            foreach (var cat in allData)
+            foreach (var item in allData)
             {
                 // This format is parsed back in DeleteExecutableToRun. Change both together.
-                clbCustom.Items.Add($"{cat.Display} - {cat.Name}");
+                clbCustom.Items.Add($"{item.Display} - {item.Name}");
             }
         }
         catch (Exception ex)
@@ -582,8 +580,8 @@ public partial class Options : Form
             // The list text is "Display - Name", so the key starts three characters after the last
             // " - ". For example, "Notepad - notepad" has it at index 7, so the key starts at
             // index 10 and is "notepad", even when the display name has a hyphen of its own.
-            var hyphenIndex = display!.LastIndexOf(" - ", StringComparison.Ordinal) + 3;
-            var key = display[hyphenIndex..];
+            var keyIndex = display!.LastIndexOf(" - ", StringComparison.Ordinal) + 3;
+            var key = display[keyIndex..];
             // Only Name is filled in because it is the key this list can recover from the row
             // text.
             var item = new CustomItems { Name = key };
