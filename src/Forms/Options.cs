@@ -10,6 +10,8 @@ using System.Windows.Forms;
 using WinTray.Common.Code;
 using WinTray.Common.Properties;
 
+using static WinTray.Common.Code.Enums;
+
 namespace WinTray.Common.Forms;
 
 /// <summary>
@@ -114,7 +116,7 @@ public partial class Options : Form
     }
 
     /// <summary>
-    ///     Prevents the seperator checkboxes from being checked
+    ///     Keeps the separator checkboxes checked
     /// </summary>
     /// <param name="sender">The clbStandard</param>
     /// <param name="e">The event arguments</param>
@@ -124,7 +126,7 @@ public partial class Options : Form
         // 29, 35); if a row is added or moved there, update this list too. Setting Checked lets
         // BindStandardData check a separator and keeps it checked even when SetChecks unchecks
         // every row.
-        if (e.Index is 7 or 25 or 29 or 35)
+        if (e.Index is (int)APPS.SEPARATOR1 or (int)APPS.SEPARATOR2 or (int)APPS.SEPARATOR3 or (int)APPS.SEPARATOR4)
         {
             e.NewValue = CheckState.Checked;
         }
